@@ -575,6 +575,8 @@ namespace Solletia
             {
                 polyData = _calc.GetInterpolatedRadiationIntensity;
 
+                ResultMin = double.MaxValue;
+                ResultMax = double.MinValue;
                 for (int i = 0; i < polyData.GetNumberOfCells(); i++)
                 {
                     double v = polyData.GetCellData().GetScalars().GetTuple1(i);

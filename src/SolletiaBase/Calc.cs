@@ -141,7 +141,7 @@ namespace Solletia.SolletiaBase
 
             double power = CalcRadiationIntensityFromPhi(phi);
 
-            return phi * power;
+            return power;
         }
 
         private double CalcRadiationIntensityFromPhi(double phi)
