@@ -140,6 +140,10 @@ namespace Solletia.Tests
             Assert.True(St.WallExist);
             Enter(uw, "tbWHeight", "");
             Assert.False(St.WallExist);
+            // Text that is no number turns the box pink and leaves the value as it was.
+            Enter(uw, "tbPosition", "abc");
+            Assert.Equal(System.Drawing.Color.Pink, Get<WrTextBoxDouble>(uw, "tbPosition").BackColor);
+            Assert.Equal(5, St.WallPosition.Value);
         }
 
         [Fact]
@@ -198,6 +202,40 @@ namespace Solletia.Tests
             double open = new Calc(new Setting { SelectedFuel = St.SelectedFuel, FlameDiameter = St.FlameDiameter, FlameHeight = St.FlameHeight })
                 .GetRadiationIntensityByTheory(4, 1);
             Assert.True(0 < shaded && shaded < open, shaded + " " + open);
+        }
+
+        static Setting Flame(double height, double diameter, Setting.ReduceA reduction)
+        {
+            var st = new Setting { SelectedFuel = new Fuel("", 0, 1), Reduction = reduction };
+            st.FlameHeight.Value = height;
+            st.FlameDiameter.Value = diameter;
+            return st;
+        }
+
+        [Fact]
+        public void Reduction_ByFlameSizeHasAFloorOf30Percent()
+        {
+            foreach (var d in new[] { 10.0, 30.0 })
+            {
+                double plain = new Calc(Flame(1.5 * d, d, Setting.ReduceA.False)).GetRadiationIntensityByTheory(20, 1);
+                double reduced = new Calc(Flame(1.5 * d, d, Setting.ReduceA.True)).GetRadiationIntensityByTheory(20, 1);
+                Assert.Equal(Math.Max(0.3, Math.Exp(-0.06 * d)), reduced / plain, 9);
+            }
+        }
+
+        [Fact]
+        public void StoredDatabase_BlendsTheNeighbouringFlameHeights()
+        {
+            var uf = Get<UCFlame>("ucFlame");
+            Get<ComboBox>(uf, "cbFlame").SelectedIndex = 1;
+            Enter(uf, "tbHeight", "4");
+            Get<RadioButton>("rbStephanBoltzmann").Checked = true;
+            Calculate();
+            // 4 m lies halfway between the stored 3 m and 5 m flames, so the cell at (5, 1)
+            // reads the mean of theirs, times the fuel's emittance.
+            double phi3 = new Calc(Flame(3, 2, Setting.ReduceA.False)).GetRadiationIntensityByTheory(5, 1);
+            double phi5 = new Calc(Flame(5, 5 / 1.5, Setting.ReduceA.False)).GetRadiationIntensityByTheory(5, 1);
+            Assert.Equal(58 * 0.5 * (phi3 + phi5), View.GetPointResult(5, 1), 3);
         }
 
         [Fact]
@@ -318,7 +356,10 @@ namespace Solletia.Tests
             Click(View, 0.5, 0.75);
             string clicked = Get<Label>("txtResult").Text;
             Assert.NotEqual(0, View.PointResult);
-            Get<WrTextBoxDouble>("tbDistanceFromF").Text = View.PointX.ToString("f3");
+            // Typed anew, the clicked cell's centre reads the same value.
+            var tbF = Get<WrTextBoxDouble>("tbDistanceFromF");
+            tbF.Text = "0";
+            tbF.Text = View.PointX.ToString("f3");
             Assert.Equal(clicked, Get<Label>("txtResult").Text);
 
             // A 3.5 m flame behind a wall at 0.8 m, 0.5 m high and 0.2 m thick.
