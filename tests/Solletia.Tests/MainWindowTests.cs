@@ -164,6 +164,19 @@ namespace Solletia.Tests
         }
 
         [Fact]
+        public void Object_EachShapeIsMeshedAndHeated()
+        {
+            SetObject();
+            Enter(Get<UCObject>("ucObject"), "tbOWidth", "0.5");
+            for (int shape = 0; shape < 3; shape++)
+            {
+                Get<ComboBox>(Get<UCObject>("ucObject"), "cbShape").SelectedIndex = shape;
+                Calculate();
+                Assert.True(15 < View.TempMin && View.TempMin < View.TempMax, shape + ": " + View.TempMin + " " + View.TempMax);
+            }
+        }
+
+        [Fact]
         public void Method_RadioButtonsSetCalcWayAndReduction()
         {
             Get<RadioButton>("rbStephanBoltzmann").Checked = true;
