@@ -312,14 +312,7 @@ namespace Kitware.VTK
     {
         public static vtkGeometryFilter New() => new vtkGeometryFilter();
 
-        internal override void Execute()
-        {
-            var input = Input(0);
-            var grid = input as vtkStructuredGrid;
-            if (grid != null && grid.Dims.Count(d => d > 1) == 3)
-                Console.Error.WriteLine("ERROR: In vtkGeometryFilter: 3D structured grids are not supported.");
-            Out.Copy(input, false);
-        }
+        internal override void Execute() { Out.Copy(Input(0), false); }
     }
 
     /// <summary>
@@ -585,7 +578,7 @@ namespace Kitware.VTK
 
     /// <summary>
     /// Reads a legacy ASCII STRUCTURED_GRID file: DIMENSIONS, POINTS, and CELL_DATA / POINT_DATA
-    /// sections with SCALARS (and FIELD) arrays. Other sections are skipped. A file that cannot be
+    /// sections with SCALARS arrays. Other sections are skipped. A file that cannot be
     /// read gives an empty output and an error line on stderr.
     /// </summary>
     public class vtkStructuredGridReader : vtkAlgorithm
@@ -606,7 +599,6 @@ namespace Kitware.VTK
                 return;
             readName = fileName;
             output.Copy(null, false);
-            output.Dims = new int[3];
             try
             {
                 Read(File.ReadAllLines(fileName));
@@ -615,7 +607,6 @@ namespace Kitware.VTK
             {
                 Console.Error.WriteLine("ERROR: In vtkStructuredGridReader: cannot read file " + fileName + ": " + e.Message);
                 output.Copy(null, false);
-                output.Dims = new int[3];
             }
         }
 
@@ -656,15 +647,6 @@ namespace Kitware.VTK
                         if ("LOOKUP_TABLE".Equals(tok.Peek(), StringComparison.OrdinalIgnoreCase))
                             tok.Rest();
                         attributes.Add(ReadArray(tok, args[0], args[1], args.Length > 2 ? int.Parse(args[2]) : 1, count));
-                        break;
-                    case "FIELD":
-                        tok.Next();
-                        for (int k = tok.Int(); k > 0; k--)
-                        {
-                            string name = tok.Next();
-                            int nc = tok.Int(), nt = tok.Int();
-                            attributes.Add(ReadArray(tok, name, tok.Next(), nc, nt));
-                        }
                         break;
                 }
             }
@@ -820,142 +802,40 @@ namespace Kitware.VTK
         }
     }
 
-    /// <summary>
-    /// Finds the cell nearest a point. BuildLocator sorts the cells into a grid of bins by their
-    /// bounds; the search visits bins in growing rings until no closer cell can remain.
-    /// </summary>
+    /// <summary>Finds the cell nearest a point by a plain search over the cells.</summary>
     public class vtkCellLocator : vtkObject
     {
         private vtkDataSet data;
-        private List<int>[] bins;
-        private readonly int[] n = new int[3];
-        private readonly double[] lo = new double[3], size = new double[3];
-        private int[] stamp;
-        private int query;
 
         public static vtkCellLocator New() => new vtkCellLocator();
 
-        public void SetDataSet(vtkDataSet d)
-        {
-            data = d;
-            bins = null;
-        }
+        public void SetDataSet(vtkDataSet d) { data = d; }
 
-        public void BuildLocator()
-        {
-            int nc = data == null ? 0 : data.Cells.Count;
-            var boxes = new double[nc][];
-            var hi = new double[3];
-            for (int a = 0; a < 3; a++)
-            {
-                lo[a] = double.MaxValue;
-                hi[a] = double.MinValue;
-            }
-            for (int c = 0; c < nc; c++)
-            {
-                var box = boxes[c] = new[] { double.MaxValue, double.MaxValue, double.MaxValue, double.MinValue, double.MinValue, double.MinValue };
-                foreach (int id in data.Cells[c])
-                    for (int a = 0; a < 3; a++)
-                    {
-                        box[a] = Math.Min(box[a], data.Points.Get(id, a));
-                        box[a + 3] = Math.Max(box[a + 3], data.Points.Get(id, a));
-                    }
-                for (int a = 0; a < 3; a++)
-                {
-                    lo[a] = Math.Min(lo[a], box[a]);
-                    hi[a] = Math.Max(hi[a], box[a + 3]);
-                }
-            }
-            stamp = new int[nc];
-            if (nc == 0)
-            {
-                bins = new List<int>[0];
-                return;
-            }
-            // About two cells per bin, bins near cubic over the axes the data spans.
-            int target = Math.Max(1, nc / 2);
-            double maxExt = Enumerable.Range(0, 3).Max(a => hi[a] - lo[a]);
-            var span = Enumerable.Range(0, 3).Where(a => hi[a] - lo[a] > 1e-9 * maxExt).ToArray();
-            double side = span.Length == 0 ? 1 : Math.Pow(span.Aggregate(1.0, (v, a) => v * (hi[a] - lo[a])) / target, 1.0 / span.Length);
-            for (int a = 0; a < 3; a++)
-            {
-                bool spanned = span.Contains(a);
-                n[a] = spanned ? Math.Max(1, Math.Min(target, (int)Math.Ceiling((hi[a] - lo[a]) / side))) : 1;
-                size[a] = spanned ? (hi[a] - lo[a]) / n[a] : 1;
-            }
-            bins = new List<int>[n[0] * n[1] * n[2]];
-            for (int c = 0; c < nc; c++)
-            {
-                var b = boxes[c];
-                if (b[0] > b[3])
-                    continue;    // a cell without points
-                for (int k = Bin(2, b[2]); k <= Bin(2, b[5]); k++)
-                    for (int j = Bin(1, b[1]); j <= Bin(1, b[4]); j++)
-                        for (int i = Bin(0, b[0]); i <= Bin(0, b[3]); i++)
-                        {
-                            int index = i + n[0] * (j + n[1] * k);
-                            (bins[index] ?? (bins[index] = new List<int>())).Add(c);
-                        }
-            }
-        }
-
-        private int Bin(int a, double v) => Math.Max(0, Math.Min(n[a] - 1, (int)Math.Floor((v - lo[a]) / size[a])));
+        /// <summary>Nothing to build: the search visits every cell.</summary>
+        public void BuildLocator() { }
 
         /// <summary>
         /// Finds the cell nearest the point at x (3 doubles), writes the nearest point on it to
-        /// closestPoint (3 doubles) and gives its id and the squared distance; cellId is -1 when
-        /// the dataset has no cells.
+        /// closestPoint (3 doubles) and gives its id and the squared distance; on a tie the lower
+        /// id wins, and cellId is -1 when the dataset has no cells.
         /// </summary>
         public void FindClosestPoint(IntPtr x, IntPtr closestPoint, ref long cellId, ref int subId, ref double dist2)
         {
             var p = new double[3];
             Marshal.Copy(x, p, 0, 3);
-            if (bins == null)
-                BuildLocator();
             long bestCell = -1;
             double best = double.MaxValue;
             double[] bestPoint = null;
-            query++;
-            var c = new[] { Bin(0, p[0]), Bin(1, p[1]), Bin(2, p[2]) };
-            for (int r = 0; bins.Length > 0; r++)
+            for (int cell = 0; data != null && cell < data.Cells.Count; cell++)
             {
-                for (int k = Math.Max(0, c[2] - r); k <= Math.Min(n[2] - 1, c[2] + r); k++)
-                    for (int j = Math.Max(0, c[1] - r); j <= Math.Min(n[1] - 1, c[1] + r); j++)
-                    {
-                        // Only the shell of the ring: full rows on its faces, else the two ends.
-                        bool face = Math.Abs(j - c[1]) == r || Math.Abs(k - c[2]) == r;
-                        for (int i = Math.Max(0, c[0] - r); i <= Math.Min(n[0] - 1, c[0] + r); i = face || i >= c[0] + r ? i + 1 : c[0] + r)
-                        {
-                            var list = bins[i + n[0] * (j + n[1] * k)];
-                            if (list == null || (!face && Math.Abs(i - c[0]) != r))
-                                continue;
-                            foreach (int cell in list)
-                            {
-                                if (stamp[cell] == query)
-                                    continue;
-                                stamp[cell] = query;
-                                var q = ClosestOnCell(data, data.Cells[cell], p);
-                                double d = Dist2(q, p);
-                                if (d < best)
-                                {
-                                    best = d;
-                                    bestCell = cell;
-                                    bestPoint = q;
-                                }
-                            }
-                        }
-                    }
-                // Any cell not yet seen lies wholly beyond the searched block of bins.
-                double bound = double.MaxValue;
-                for (int a = 0; a < 3; a++)
+                var q = ClosestOnCell(data, data.Cells[cell], p);
+                double d = Dist2(q, p);
+                if (d < best)
                 {
-                    if (c[a] - r > 0)
-                        bound = Math.Min(bound, Math.Max(0, p[a] - (lo[a] + (c[a] - r) * size[a])));
-                    if (c[a] + r < n[a] - 1)
-                        bound = Math.Min(bound, Math.Max(0, lo[a] + (c[a] + r + 1) * size[a] - p[a]));
+                    best = d;
+                    bestCell = cell;
+                    bestPoint = q;
                 }
-                if (bound == double.MaxValue || (bestCell >= 0 && best <= bound * bound))
-                    break;
             }
             cellId = bestCell;
             subId = 0;

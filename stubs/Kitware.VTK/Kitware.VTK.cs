@@ -343,34 +343,24 @@ namespace Kitware.VTK
     /// <summary>Points on an nx by ny by nz lattice, i fastest, then j, then k.</summary>
     public class vtkStructuredGrid : vtkDataSet
     {
-        internal int[] Dims = new int[3];
-
         /// <summary>
-        /// Sets the lattice and builds its cells, i fastest: quads when two dimensions exceed 1,
-        /// lines when one does. Cells of a 3D lattice are not represented.
+        /// Sets the lattice and builds its quads, i fastest, over the two dimensions that exceed
+        /// 1; other lattices get no cells.
         /// </summary>
         internal void SetDimensions(int[] dims)
         {
-            Dims = dims;
             Cells = new List<int[]>();
             int[] stride = { 1, dims[0], dims[0] * dims[1] };
             int[] axes = Enumerable.Range(0, 3).Where(a => dims[a] > 1).ToArray();
-            if (axes.Length == 1)
-            {
-                int s = stride[axes[0]];
+            if (axes.Length != 2)
+                return;
+            int sa = stride[axes[0]], sb = stride[axes[1]];
+            for (int j = 0; j < dims[axes[1]] - 1; j++)
                 for (int i = 0; i < dims[axes[0]] - 1; i++)
-                    Cells.Add(new[] { i * s, (i + 1) * s });
-            }
-            else if (axes.Length == 2)
-            {
-                int sa = stride[axes[0]], sb = stride[axes[1]];
-                for (int j = 0; j < dims[axes[1]] - 1; j++)
-                    for (int i = 0; i < dims[axes[0]] - 1; i++)
-                    {
-                        int p = i * sa + j * sb;
-                        Cells.Add(new[] { p, p + sa, p + sa + sb, p + sb });
-                    }
-            }
+                {
+                    int p = i * sa + j * sb;
+                    Cells.Add(new[] { p, p + sa, p + sa + sb, p + sb });
+                }
         }
     }
 }
