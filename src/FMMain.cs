@@ -46,7 +46,7 @@ namespace Solletia
 
             // Each calculation replaces the view with a fresh UCVTK, so the click handler is only
             // ever attached to the current instance.
-            if (pnVTK.Controls.Count > 0) pnVTK.Controls.Remove(ucVtk);
+            if (pnVTK.Controls.Count > 0) { pnVTK.Controls.Remove(ucVtk); ucVtk.Dispose(); }
 
             ucVtk = new UCVTK();
             pnVTK.Controls.Add(ucVtk);

@@ -47,7 +47,7 @@ namespace Solletia
 			this.cbFlame.SelectedIndexChanged-=this.cbFlame_SelectedIndexChanged;
 			this.cbFlame.SelectedIndexChanged+=this.cbFlame_SelectedIndexChanged;
 
-			cbFlame.SelectedIndex=(st.FlameSetting==Setting.FlameWay.FlowRate)?0:1;
+			if(st!=null) cbFlame.SelectedIndex=(st.FlameSetting==Setting.FlameWay.FlowRate)?0:1;
 		}
 
 		public void Open(Setting st)

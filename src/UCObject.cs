@@ -48,9 +48,9 @@ public partial class UCObject : UserControl
             // Any shape other than CylinderT or Rectangular shows as the upright cylinder, index
             // 0.
             int sp = 0;
-            if (st.ObjectShape.Equals(Setting.ObjectStyle.CylinderT))
+            if (st != null && st.ObjectShape.Equals(Setting.ObjectStyle.CylinderT))
                 sp = 1;
-            else if (st.ObjectShape.Equals(Setting.ObjectStyle.Rectangular))
+            else if (st != null && st.ObjectShape.Equals(Setting.ObjectStyle.Rectangular))
                 sp = 2;
 
             cbShape.SelectedIndex = sp;
@@ -144,6 +144,7 @@ public partial class UCObject : UserControl
             tbPosition.Variable = null;
             tbRadius.Variable = null;
             tbDuration.Variable = null;
+            tbInitTemperature.Variable = null;
             st = null;
         }
 

@@ -265,13 +265,16 @@ namespace Solletia
             vtkWorldPointPicker picker = new vtkWorldPointPicker();
             interactor.SetPicker(picker);
             interactor.SetRenderWindow(renderWindow);
+
+            // pick result から cellID を取得
+            // Subscribed before Start, which may run a blocking event loop, and removed first so
+            // that a repeated Generate keeps one subscription.
+            var ro = renderWindow.GetInteractor();
+            ro.LeftButtonPressEvt -= new vtkObject.vtkObjectEventHandler(LeftButtonPressEvent);
+            ro.LeftButtonPressEvt += new vtkObject.vtkObjectEventHandler(LeftButtonPressEvent);
             interactor.Start();
 
             renderWindow.Render();
-
-            // pick result から cellID を取得
-            var ro = renderWindow.GetInteractor();
-            ro.LeftButtonPressEvt += new vtkObject.vtkObjectEventHandler(LeftButtonPressEvent);
 
             // 照明設定
             vtkLight lig = new vtkLight();
@@ -1201,6 +1204,10 @@ namespace Solletia
             // picking
             vtkCellPicker picker = new vtkCellPicker();
             picker.SetTolerance(0.0005);
+            // Only the plane is picked, so the cell id indexes the plane mesh, also under the
+            // wall or the object.
+            picker.PickFromListOn();
+            picker.AddPickList(_dic_actor[KeyPlane]);
             picker.Pick(pos2[0], pos2[1], 0, renderer);
 
             // 取得したセルの値と座標を求める
@@ -1242,9 +1249,8 @@ namespace Solletia
                 }
             }
 
-            // LeftButtonEvent must be assigned before the first click. It is invoked without a
-            // null check, including when nothing was picked.
-            LeftButtonEvent(sender, e);
+            // LeftButtonEvent is raised also when nothing was picked.
+            if (LeftButtonEvent != null) LeftButtonEvent(sender, e);
         }
 
         /// <summary>

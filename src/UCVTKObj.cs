@@ -131,10 +131,11 @@ namespace Solletia
             }
             vtkWorldPointPicker worldPointPicker = new vtkWorldPointPicker();
             interactor.SetPicker(worldPointPicker);
+            // Subscribed before Start, which may run a blocking event loop.
+            renwin.GetInteractor().LeftButtonPressEvt += LeftButtonPressEvent;
             //画面表示
             interactor.Start();
             renwin.Render();
-            renwin.GetInteractor().LeftButtonPressEvt += LeftButtonPressEvent;
         }
 
         /// <summary>
@@ -181,7 +182,7 @@ namespace Solletia
             }
             ////left buttmonが押された時のイベント
 
-            LeftButtonEvent(sender, e);
+            if (LeftButtonEvent != null) LeftButtonEvent(sender, e);
         }
         /// <summary> 
         /// 使用中のリソースをすべてクリーンアップします。

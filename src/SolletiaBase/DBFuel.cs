@@ -122,7 +122,7 @@ namespace Solletia.SolletiaBase
             Data.Add(
                 new Fuel(
                     "メチルシクロヘキサン",
-                    1.2,
+                    1.2E-4,
                     83
                 )
             );

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using Kitware.VTK;
@@ -314,7 +315,8 @@ namespace Solletia.SolletiaBase
 
         /// <summary>
         /// Builds the key string, e.g. flame 3, position 1.5, height 0, thickness 0.1 gives
-        /// Plane_FH3.0WPos1.5WH0.0WT0.1. The "f1" format follows the current culture.
+        /// Plane_FH3.0WPos1.5WH0.0WT0.1. The numbers take the invariant culture, as the stored
+        /// file names do.
         /// </summary>
         string MakeDBName(int[] idx)
         {
@@ -323,10 +325,10 @@ namespace Solletia.SolletiaBase
             {
                 vals[i] = lists[i][idx[i]];
             }
-            return Key_flameH + vals[0].ToString("f1") +
-                Key_wallPos + vals[1].ToString("f1") +
-                Key_wallH + vals[2].ToString("f1") +
-                Key_wallT + vals[3].ToString("f1");
+            return Key_flameH + vals[0].ToString("f1", CultureInfo.InvariantCulture) +
+                Key_wallPos + vals[1].ToString("f1", CultureInfo.InvariantCulture) +
+                Key_wallH + vals[2].ToString("f1", CultureInfo.InvariantCulture) +
+                Key_wallT + vals[3].ToString("f1", CultureInfo.InvariantCulture);
         }
 
         double GetFlameHeight(string fname)
@@ -337,7 +339,7 @@ namespace Solletia.SolletiaBase
             var startIndex = fname.IndexOf(Key_flameH) + Key_flameH.Length;
             var endIndex = fname.IndexOf(Key_wallPos);
             var vstr = fname.Substring(startIndex, endIndex - startIndex);
-            double.TryParse(vstr, out val);
+            double.TryParse(vstr, NumberStyles.Float, CultureInfo.InvariantCulture, out val);
 
             return val;
         }
@@ -347,7 +349,7 @@ namespace Solletia.SolletiaBase
             var startIndex = fname.IndexOf(Key_wallPos) + Key_wallPos.Length;
             var endIndex = fname.IndexOf(Key_wallH);
             var vstr = fname.Substring(startIndex, endIndex - startIndex);
-            double.TryParse(vstr, out val);
+            double.TryParse(vstr, NumberStyles.Float, CultureInfo.InvariantCulture, out val);
 
             return val;
         }
@@ -357,7 +359,7 @@ namespace Solletia.SolletiaBase
             var startIndex = fname.IndexOf(Key_wallH) + Key_wallH.Length;
             var endIndex = fname.IndexOf(Key_wallT);
             var vstr = fname.Substring(startIndex, endIndex - startIndex);
-            double.TryParse(vstr, out val);
+            double.TryParse(vstr, NumberStyles.Float, CultureInfo.InvariantCulture, out val);
 
             return val;
         }
@@ -368,7 +370,7 @@ namespace Solletia.SolletiaBase
             // The thickness runs to the end of the string, so a path or extension left on fname
             // ends up in the parsed text and makes the parse fail to 0.
             var vstr = fname.Substring(startIndex);
-            double.TryParse(vstr, out val);
+            double.TryParse(vstr, NumberStyles.Float, CultureInfo.InvariantCulture, out val);
 
             return val;
         }

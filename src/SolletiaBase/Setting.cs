@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 
 namespace Solletia.SolletiaBase
@@ -143,10 +144,10 @@ namespace Solletia.SolletiaBase
                                         SelectedFuel = new Fuel(vs[1], 8e-5, 58);
                                         break;
                                     case "DangerCombRate":
-                                        if (double.TryParse(vs[1], out d)) SelectedFuel.CombRate.Value = d;
+                                        if (double.TryParse(vs[1], NumberStyles.Float, CultureInfo.InvariantCulture, out d)) SelectedFuel.CombRate.Value = d;
                                         break;
                                     case "DangerEmittance":
-                                        if (double.TryParse(vs[1], out d)) SelectedFuel.Emittance.Value = d;
+                                        if (double.TryParse(vs[1], NumberStyles.Float, CultureInfo.InvariantCulture, out d)) SelectedFuel.Emittance.Value = d;
                                         break;
                                 }
                             }
@@ -162,18 +163,18 @@ namespace Solletia.SolletiaBase
                                         break;
                                     case "FlameHeight":
                                         // A value that does not parse keeps the current setting.
-                                        // Parsing follows the current culture, the same as the
+                                        // Parsing takes the invariant culture, the same as the
                                         // formatting in Save.
-                                        if (double.TryParse(vs[1], out d)) FlameHeight.Value = d;
+                                        if (double.TryParse(vs[1], NumberStyles.Float, CultureInfo.InvariantCulture, out d)) FlameHeight.Value = d;
                                         break;
                                     case "FlameDiameter":
-                                        if (double.TryParse(vs[1], out d)) FlameDiameter.Value = d;
+                                        if (double.TryParse(vs[1], NumberStyles.Float, CultureInfo.InvariantCulture, out d)) FlameDiameter.Value = d;
                                         break;
                                     case "FlameFlowRate":
-                                        if (double.TryParse(vs[1], out d)) FlameFlowRate.Value = d;
+                                        if (double.TryParse(vs[1], NumberStyles.Float, CultureInfo.InvariantCulture, out d)) FlameFlowRate.Value = d;
                                         break;
                                     case "FlameDuration":
-                                        if (double.TryParse(vs[1], out d)) FlameDuration.Value = d;
+                                        if (double.TryParse(vs[1], NumberStyles.Float, CultureInfo.InvariantCulture, out d)) FlameDuration.Value = d;
                                         break;
                                 }
                             }
@@ -182,13 +183,13 @@ namespace Solletia.SolletiaBase
                                 switch (name)
                                 {
                                     case "WallPosition":
-                                        if (double.TryParse(vs[1], out d)) WallPosition.Value = d;
+                                        if (double.TryParse(vs[1], NumberStyles.Float, CultureInfo.InvariantCulture, out d)) WallPosition.Value = d;
                                         break;
                                     case "WallHeight":
-                                        if (double.TryParse(vs[1], out d)) WallHeight.Value = d;
+                                        if (double.TryParse(vs[1], NumberStyles.Float, CultureInfo.InvariantCulture, out d)) WallHeight.Value = d;
                                         break;
                                     case "WallWidth":
-                                        if (double.TryParse(vs[1], out d)) WallWidth.Value = d;
+                                        if (double.TryParse(vs[1], NumberStyles.Float, CultureInfo.InvariantCulture, out d)) WallWidth.Value = d;
                                         break;
                                 }
                             }
@@ -205,16 +206,19 @@ namespace Solletia.SolletiaBase
                                             ObjectShape = ObjectStyle.Rectangular;
                                         break;
                                     case "ObjectPosition":
-                                        if (double.TryParse(vs[1], out d)) ObjectPosition.Value = d;
+                                        if (double.TryParse(vs[1], NumberStyles.Float, CultureInfo.InvariantCulture, out d)) ObjectPosition.Value = d;
                                         break;
                                     case "ObjectRadius":
-                                        if (double.TryParse(vs[1], out d)) ObjectRadius.Value = d;
+                                        if (double.TryParse(vs[1], NumberStyles.Float, CultureInfo.InvariantCulture, out d)) ObjectRadius.Value = d;
                                         break;
                                     case "ObjectHeight":
-                                        if (double.TryParse(vs[1], out d)) ObjectHeight.Value = d;
+                                        if (double.TryParse(vs[1], NumberStyles.Float, CultureInfo.InvariantCulture, out d)) ObjectHeight.Value = d;
                                         break;
                                     case "ObjectWidth":
-                                        if (double.TryParse(vs[1], out d)) ObjectWidth.Value = d;
+                                        if (double.TryParse(vs[1], NumberStyles.Float, CultureInfo.InvariantCulture, out d)) ObjectWidth.Value = d;
+                                        break;
+                                    case "ObjectDepth":
+                                        if (double.TryParse(vs[1], NumberStyles.Float, CultureInfo.InvariantCulture, out d)) ObjectDepth.Value = d;
                                         break;
                                 }
                             }
@@ -222,7 +226,7 @@ namespace Solletia.SolletiaBase
                             {
                                 // Every name that contains "Temperature" and reaches this branch
                                 // sets the initial temperature.
-                                if (double.TryParse(vs[1], out d)) InitialTemperature.Value = d;
+                                if (double.TryParse(vs[1], NumberStyles.Float, CultureInfo.InvariantCulture, out d)) InitialTemperature.Value = d;
                             }
                             else if (name.Contains("Material"))
                             {
@@ -234,16 +238,16 @@ namespace Solletia.SolletiaBase
                                         SelectedMaterial = new Material(vs[1], 7850, 473, 0.012, 1);
                                         break;
                                     case "MaterialDensity":
-                                        if (double.TryParse(vs[1], out d)) SelectedMaterial.Density.Value = d;
+                                        if (double.TryParse(vs[1], NumberStyles.Float, CultureInfo.InvariantCulture, out d)) SelectedMaterial.Density.Value = d;
                                         break;
                                     case "MaterialSpecificHeat":
-                                        if (double.TryParse(vs[1], out d)) SelectedMaterial.SpecificHeat.Value = d;
+                                        if (double.TryParse(vs[1], NumberStyles.Float, CultureInfo.InvariantCulture, out d)) SelectedMaterial.SpecificHeat.Value = d;
                                         break;
                                     case "MaterialThickness":
-                                        if (double.TryParse(vs[1], out d)) SelectedMaterial.Thickness.Value = d;
+                                        if (double.TryParse(vs[1], NumberStyles.Float, CultureInfo.InvariantCulture, out d)) SelectedMaterial.Thickness.Value = d;
                                         break;
                                     case "MaterialAbsorbtion":
-                                        if (double.TryParse(vs[1], out d)) SelectedMaterial.Absorbtion.Value = d;
+                                        if (double.TryParse(vs[1], NumberStyles.Float, CultureInfo.InvariantCulture, out d)) SelectedMaterial.Absorbtion.Value = d;
                                         break;
                                 }
                             }
@@ -274,40 +278,41 @@ namespace Solletia.SolletiaBase
         /// </summary>
         public void Save(string path)
         {
-            if (Directory.Exists(Path.GetDirectoryName(path)))
+            if (Directory.Exists(Path.GetDirectoryName(Path.GetFullPath(path))))
             {
                 using (StreamWriter sw = new StreamWriter(path))
                 {
                     var s = string.Empty;
                     s += "DangerName" + "," + this.SelectedFuel.JpName + Environment.NewLine;
-                    s += "DangerCombRate" + "," + this.SelectedFuel.CombRate.Value + Environment.NewLine;
-                    s += "DangerEmittance" + "," + this.SelectedFuel.Emittance.Value + Environment.NewLine;
-                    s += "FlameHeight" + "," + this.FlameHeight.Value + Environment.NewLine;
-                    s += "FlameDiameter" + "," + this.FlameDiameter.Value + Environment.NewLine;
-                    s += "FlameFlowRate" + "," + this.FlameFlowRate.Value + Environment.NewLine;
-                    // NaN is written in its culture text and read back by TryParse, so unset
+                    s += "DangerCombRate" + "," + this.SelectedFuel.CombRate.Value.ToString(CultureInfo.InvariantCulture) + Environment.NewLine;
+                    s += "DangerEmittance" + "," + this.SelectedFuel.Emittance.Value.ToString(CultureInfo.InvariantCulture) + Environment.NewLine;
+                    s += "FlameHeight" + "," + this.FlameHeight.Value.ToString(CultureInfo.InvariantCulture) + Environment.NewLine;
+                    s += "FlameDiameter" + "," + this.FlameDiameter.Value.ToString(CultureInfo.InvariantCulture) + Environment.NewLine;
+                    s += "FlameFlowRate" + "," + this.FlameFlowRate.Value.ToString(CultureInfo.InvariantCulture) + Environment.NewLine;
+                    // NaN is written in its invariant text and read back by TryParse, so unset
                     // values survive a save and reload.
-                    s += "FlameDuration" + "," + this.FlameDuration.Value + Environment.NewLine;
+                    s += "FlameDuration" + "," + this.FlameDuration.Value.ToString(CultureInfo.InvariantCulture) + Environment.NewLine;
                     s += "FlameWay" + "," + this.FlameSetting.ToString() + Environment.NewLine;
-                    s += "WallPosition" + "," + this.WallPosition.Value + Environment.NewLine;
-                    s += "WallHeight" + "," + this.WallHeight.Value + Environment.NewLine;
-                    s += "WallWidth" + "," + this.WallWidth.Value + Environment.NewLine;
+                    s += "WallPosition" + "," + this.WallPosition.Value.ToString(CultureInfo.InvariantCulture) + Environment.NewLine;
+                    s += "WallHeight" + "," + this.WallHeight.Value.ToString(CultureInfo.InvariantCulture) + Environment.NewLine;
+                    s += "WallWidth" + "," + this.WallWidth.Value.ToString(CultureInfo.InvariantCulture) + Environment.NewLine;
                     s += "ObjectShape" + "," + this.ObjectShape.ToString() + Environment.NewLine;
-                    s += "ObjectPosition" + "," + this.ObjectPosition.Value + Environment.NewLine;
-                    s += "ObjectRadius" + "," + this.ObjectRadius.Value + Environment.NewLine;
-                    s += "ObjectHeight" + "," + this.ObjectHeight.Value + Environment.NewLine;
-                    s += "ObjectWidth" + "," + this.ObjectWidth.Value + Environment.NewLine;
-                    s += "InitialTemperature" + "," + this.InitialTemperature.Value + Environment.NewLine;
+                    s += "ObjectPosition" + "," + this.ObjectPosition.Value.ToString(CultureInfo.InvariantCulture) + Environment.NewLine;
+                    s += "ObjectRadius" + "," + this.ObjectRadius.Value.ToString(CultureInfo.InvariantCulture) + Environment.NewLine;
+                    s += "ObjectHeight" + "," + this.ObjectHeight.Value.ToString(CultureInfo.InvariantCulture) + Environment.NewLine;
+                    s += "ObjectWidth" + "," + this.ObjectWidth.Value.ToString(CultureInfo.InvariantCulture) + Environment.NewLine;
+                    s += "ObjectDepth" + "," + this.ObjectDepth.Value.ToString(CultureInfo.InvariantCulture) + Environment.NewLine;
+                    s += "InitialTemperature" + "," + this.InitialTemperature.Value.ToString(CultureInfo.InvariantCulture) + Environment.NewLine;
 
                     // Material lines are left out when none is selected, so a reload keeps
                     // whatever material is already set.
                     if (SelectedMaterial != null)
                     {
                         s += "MaterialName" + "," + this.SelectedMaterial.JpName + Environment.NewLine;
-                        s += "MaterialDensity" + "," + this.SelectedMaterial.Density.Value + Environment.NewLine;
-                        s += "MaterialSpecificHeat" + "," + this.SelectedMaterial.SpecificHeat.Value + Environment.NewLine;
-                        s += "MaterialThickness" + "," + this.SelectedMaterial.Thickness.Value + Environment.NewLine;
-                        s += "MaterialAbsorbtion" + "," + this.SelectedMaterial.Absorbtion.Value + Environment.NewLine;
+                        s += "MaterialDensity" + "," + this.SelectedMaterial.Density.Value.ToString(CultureInfo.InvariantCulture) + Environment.NewLine;
+                        s += "MaterialSpecificHeat" + "," + this.SelectedMaterial.SpecificHeat.Value.ToString(CultureInfo.InvariantCulture) + Environment.NewLine;
+                        s += "MaterialThickness" + "," + this.SelectedMaterial.Thickness.Value.ToString(CultureInfo.InvariantCulture) + Environment.NewLine;
+                        s += "MaterialAbsorbtion" + "," + this.SelectedMaterial.Absorbtion.Value.ToString(CultureInfo.InvariantCulture) + Environment.NewLine;
                     }
 
                     s += "CalcWay" + "," + CalcWay.ToString() + Environment.NewLine;

@@ -61,9 +61,12 @@ namespace Solletia.WrControl
                         this.Text = t;
                     }
                     // Called directly rather than by raising ValueChanged. A programmatic set
-                    // still validates the text and writes it to the Variable, but external
-                    // subscribers are not notified.
+                    // still validates the text, but external subscribers are not notified. The
+                    // Variable keeps the full value, not the shortened text, and a later focus
+                    // change does not commit that text again.
                     this.WrTextBoxDouble_ValueChanged(this, EventArgs.Empty);
+                    if (this.Variable != null) this.Variable.Value = value;
+                    this.textChanged = false;
                 }
             }
         }

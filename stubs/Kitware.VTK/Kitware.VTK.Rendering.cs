@@ -260,11 +260,14 @@ namespace Kitware.VTK
             camera.HalfHeight = diagonal > 0 ? diagonal / 2 : 1;
         }
 
-        /// <summary>The datasets of the actors that have a mapper with a dataset input, in order.</summary>
-        internal List<vtkDataSet> Data(bool update)
+        /// <summary>
+        /// The datasets of the actors that have a mapper with a dataset input, in order; with a
+        /// list, only those of the actors in it.
+        /// </summary>
+        internal List<vtkDataSet> Data(bool update, List<vtkProp> only = null)
         {
             var list = new List<vtkDataSet>();
-            foreach (var mapper in Props.OfType<vtkActor>().Select(a => a.GetMapper()).Where(m => m != null))
+            foreach (var mapper in Props.OfType<vtkActor>().Where(a => only == null || only.Contains(a)).Select(a => a.GetMapper()).Where(m => m != null))
             {
                 if (update)
                     mapper.Update();
@@ -358,12 +361,19 @@ namespace Kitware.VTK
         }
     }
 
-    /// <summary>Base of the pickers: the world position of the last pick.</summary>
+    /// <summary>Base of the pickers: the world position of the last pick, and the pick list.</summary>
     public class vtkAbstractPicker : vtkObject
     {
         internal double[] Position = new double[3];
+        internal readonly List<vtkProp> PickList = new List<vtkProp>();
+        internal bool FromList;
 
         public double[] GetPickPosition() => (double[])Position.Clone();
+
+        /// <summary>From now on only the props added to the pick list are picked.</summary>
+        public void PickFromListOn() { FromList = true; }
+
+        public void AddPickList(vtkProp p) { PickList.Add(p); }
     }
 
     /// <summary>Picks world points; set as the interactor's picker.</summary>
@@ -378,7 +388,8 @@ namespace Kitware.VTK
 
         /// <summary>
         /// Casts a ray along z through the world point at display (x, y) and keeps the polygon
-        /// of the renderer's actors' data that it meets at the largest z. Returns 1 on a hit.
+        /// of the renderer's actors' data (with PickFromListOn, of the listed actors') that it meets
+        /// at the largest z. Returns 1 on a hit.
         /// </summary>
         public int Pick(double x, double y, double z, vtkRenderer renderer)
         {
@@ -386,7 +397,7 @@ namespace Kitware.VTK
             var window = renderer.GetRenderWindow();
             var p = renderer.GetActiveCamera().DisplayToWorld(x, y, window.Width, window.Height);
             double best = double.NegativeInfinity;
-            foreach (var d in renderer.Data(false))
+            foreach (var d in renderer.Data(false, FromList ? PickList : null))
                 for (int c = 0; c < d.Cells.Count; c++)
                 {
                     double hit;

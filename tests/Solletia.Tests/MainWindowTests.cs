@@ -54,6 +54,15 @@ namespace Solletia.Tests
 
         static double Num(Label l) { return double.Parse(l.Text, CultureInfo.CurrentCulture); }
 
+        /// <summary>Runs the action under a culture that writes a comma for the decimal point.</summary>
+        static void InGermanCulture(Action a)
+        {
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try { a(); }
+            finally { CultureInfo.CurrentCulture = culture; }
+        }
+
         void Calculate()
         {
             Get<Button>("btCalc").PerformClick();
@@ -109,9 +118,14 @@ namespace Solletia.Tests
             var uf = Get<UCFlame>("ucFlame");
             Enter(uf, "tbFlowRate", "60");
             double d = Math.Sqrt(4.0 * (60 / 1000.0 / 60.0 / 7.8E-05) / Math.PI);
-            // The box shows four significant digits, and that is the value it commits.
-            Assert.Equal(d, St.FlameDiameter.Value, 2);
-            Assert.Equal(1.5 * d, St.FlameHeight.Value, 2);
+            // The box shows four significant digits, but the setting keeps the full value.
+            Assert.Equal(d, St.FlameDiameter.Value, 9);
+            Assert.Equal(1.5 * d, St.FlameHeight.Value, 9);
+
+            // メチルシクロヘキサン burns at 1.2E-4 m/s: 60 L/min make a pool 3.257 m across.
+            Get<ComboBox>(Get<UCDanger>("ucDanger"), "cbFuel").SelectedItem = "メチルシクロヘキサン";
+            Enter(uf, "tbFlowRate", "60");
+            Assert.Equal(3.257, St.FlameDiameter.Value, 3);
         }
 
         [Fact]
@@ -161,6 +175,10 @@ namespace Solletia.Tests
             Get<ComboBox>(uo, "cbShape").SelectedIndex = 1;
             Assert.Equal(Setting.ObjectStyle.CylinderT, St.ObjectShape);
             Assert.True(St.ObjectExist);
+            // Unbound, the panel falls back to the upright cylinder.
+            uo.Clean();
+            uo.SetDefault();
+            Assert.Equal(0, Get<ComboBox>(uo, "cbShape").SelectedIndex);
         }
 
         [Fact]
@@ -280,6 +298,27 @@ namespace Solletia.Tests
             Assert.Equal(View.PointY.ToString("f3"), Get<WrTextBoxDouble>("tbHeight").Text);
             // The cell's value is the mean of its corners, close to the heat at its centre.
             Assert.Equal(View.GetPointResult(View.PointX, View.PointY), View.PointResult, 1);
+
+            // A wall over the clicked cell: the click still reads the plane cell beneath it.
+            double x = View.PointX, y = View.PointY;
+            var uw = Get<UCWall>("ucWall");
+            Enter(uw, "tbPosition", (x - 0.15).ToString(CultureInfo.CurrentCulture));
+            Enter(uw, "tbWHeight", (y + 1).ToString(CultureInfo.CurrentCulture));
+            Enter(uw, "tbWWidth", "0.3");
+            Calculate();
+            Click(View, 0.5, 0.75);
+            Assert.Equal(x, View.PointX, 6);
+            Assert.Equal(y, View.PointY, 6);
+
+            // Generated again on the same control, a click is reported once; with no handler,
+            // a click is harmless.
+            View.Generate(St);
+            int clicks = 0;
+            View.LeftButtonEvent += (s, e) => clicks++;
+            Click(View, 0.5, 0.75);
+            Assert.Equal(1, clicks);
+            View.LeftButtonEvent = null;
+            Click(View, 0.5, 0.75);
         }
 
         [Fact]
@@ -316,6 +355,9 @@ namespace Solletia.Tests
             Click(Get<Control>(fo, "pnVTK"), 0.5, 0.5);
             double t = Num(Get<Label>(fo, "txtTemp"));
             Assert.InRange(t, tmin - 1e-3, tmax + 1e-3);
+            // With no handler, a click is harmless.
+            Get<UCVTKObj>(fo, "ucVtkObj").LeftButtonEvent = null;
+            Click(Get<Control>(fo, "pnVTK"), 0.5, 0.5);
             Get<ToolStripMenuItem>("tsmiRevert").PerformClick();
             Application.DoEvents();
             Assert.Empty(Application.OpenForms.OfType<FMObject>());
@@ -340,12 +382,14 @@ namespace Solletia.Tests
             Get<ComboBox>(ud, "cbFuel").SelectedItem = "灯油";
             Enter(ud, "tbCombRate", "7.5E-05");
             Enter(Get<UCWall>("ucWall"), "tbPosition", "4");
-            St.Save(path);
+            St.ObjectDepth.Value = 2;
+            // Written and read where the culture writes a comma for the decimal point.
+            InGermanCulture(() => St.Save(path));
 
             // Opening reads the file into the window's Setting and reopens the panels on it, as
             // 開く does once a file is chosen.
             Get<ToolStripMenuItem>("tsmiRevert").PerformClick();
-            St.Read(path);
+            InGermanCulture(() => St.Read(path));
             fm.GetType().GetMethod("Clean", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fm, null);
             ud.Open(St);
             Get<UCFlame>("ucFlame").Open(St);
@@ -357,12 +401,16 @@ namespace Solletia.Tests
             Assert.Equal("50", Get<WrTextBoxDouble>(ud, "tbEmittance").Text);
             Assert.Equal(4, Get<WrTextBoxDouble>(Get<UCWall>("ucWall"), "tbPosition").Value);
             Assert.True(double.IsNaN(St.WallHeight.Value));
+            Assert.Equal(2, St.ObjectDepth.Value);
         }
 
         [Fact]
         public void StoredDatabase_PlotClickAndTypedPointAgree()
         {
             Get<RadioButton>("rbStephanBoltzmann").Checked = true;
+            // The stored files are found also where the culture writes a comma for the decimal point.
+            InGermanCulture(Calculate);
+            Assert.True(0 < View.ResultMin && View.ResultMin < View.ResultMax, View.ResultMin + " " + View.ResultMax);
             Calculate();
             double min = Num(Get<Label>("txtMin")), max = Num(Get<Label>("txtMax"));
             Assert.True(0 < min && min < max, min + " " + max);
