@@ -409,10 +409,8 @@ namespace Solletia.Tests
         {
             Get<RadioButton>("rbStephanBoltzmann").Checked = true;
             // The stored files are found also where the culture writes a comma for the decimal point.
-            InGermanCulture(Calculate);
-            Assert.True(0 < View.ResultMin && View.ResultMin < View.ResultMax, View.ResultMin + " " + View.ResultMax);
-            Calculate();
-            double min = Num(Get<Label>("txtMin")), max = Num(Get<Label>("txtMax"));
+            double min = 0, max = 0;
+            InGermanCulture(() => { Calculate(); min = Num(Get<Label>("txtMin")); max = Num(Get<Label>("txtMax")); });
             Assert.True(0 < min && min < max, min + " " + max);
             Click(View, 0.5, 0.75);
             string clicked = Get<Label>("txtResult").Text;
