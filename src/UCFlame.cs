@@ -47,7 +47,7 @@ namespace Solletia
 			this.cbFlame.SelectedIndexChanged-=this.cbFlame_SelectedIndexChanged;
 			this.cbFlame.SelectedIndexChanged+=this.cbFlame_SelectedIndexChanged;
 
-			if(st!=null) cbFlame.SelectedIndex=(st.FlameSetting==Setting.FlameWay.FlowRate)?0:1;
+			if(st!=null) cbFlame.SelectedIndex=(st.FlameSetting==Setting.FlameWay.FlowRate)?IC_Condition:IC_Diameter;
 		}
 
 		public void Open(Setting st)

@@ -47,11 +47,11 @@ public partial class UCObject : UserControl
             cbShape.SelectedIndexChanged -= cbShape_SelectedIndexChanged;
             // Any shape other than CylinderT or Rectangular shows as the upright cylinder, index
             // 0.
-            int sp = 0;
+            int sp = IC_Cylinder;
             if (st != null && st.ObjectShape.Equals(Setting.ObjectStyle.CylinderT))
-                sp = 1;
+                sp = IC_CylinderT;
             else if (st != null && st.ObjectShape.Equals(Setting.ObjectStyle.Rectangular))
-                sp = 2;
+                sp = IC_Rectanglar;
 
             cbShape.SelectedIndex = sp;
             CheckShapeState(sp);
