@@ -74,9 +74,9 @@ namespace Solletia
             // The initial point readout is the midpoint of the result range. For example, min 2.0
             // and max 10.0 show 6.000.
             txtResult.Text = (0.5 * (ucVtk.ResultMax + ucVtk.ResultMin)).ToString("f3");
-            tbDistanceFromF.Text = (0).ToString();
-            tbDistanceFromW.Text = (0).ToString();
-            tbHeight.Text = (0).ToString();
+            tbDistanceFromF.Text = "0";
+            tbDistanceFromW.Text = "0";
+            tbHeight.Text = "0";
 
             // Detached so that loading the three values from the view does not redraw once per
             // field or flag a half-updated range.
@@ -220,7 +220,7 @@ namespace Solletia
         {
             var sfd = new OpenFileDialog();
             sfd.FileName = "solletia_setting.csv";
-            sfd.Filter = "CSVファイル(*.csv)|*csv"; ;
+            sfd.Filter = "CSVファイル(*.csv)|*csv";
             sfd.Title = "開くファイルを選択してください";
             sfd.RestoreDirectory = true;
             sfd.CheckFileExists = true;

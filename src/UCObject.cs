@@ -119,7 +119,6 @@ public partial class UCObject : UserControl
         void cbMaterial_SelectedIndexChanged(object sender, EventArgs e)
         {
             ComboBox obj = (ComboBox)sender;
-            int sp = obj.SelectedIndex;
             if (obj.SelectedIndex < st.Materials.Count)
             {
                 st.SelectedMaterial = st.Materials[obj.SelectedIndex];

@@ -257,7 +257,7 @@ namespace Solletia
             vtkTransform trans = new vtkTransform();
             // Moves the camera 1.1 units up in world y, which shifts the picture down in the
             // window.
-            trans.Translate(000.0, 1.1, 0);
+            trans.Translate(0, 1.1, 0);
             camera1.ApplyTransform(trans);
             #endregion カメラ移動
 
@@ -364,8 +364,7 @@ namespace Solletia
             wallMapper.SetInputConnection(wall.GetOutputPort());
             wallMapper.ScalarVisibilityOn();
 
-            vtkActor wallActor = null;
-            wallActor = new vtkActor();
+            vtkActor wallActor = new vtkActor();
             wallActor.SetMapper(wallMapper);
             wallActor.GetProperty().SetColor(new double[] { 0, 0, 0 });
             wallActor.GetProperty().SetOpacity(0.7);
@@ -395,8 +394,7 @@ namespace Solletia
             vtkDataSetMapper flameMapper = vtkDataSetMapper.New();
             flameMapper.SetInputConnection(flame.GetOutputPort());
 
-            vtkActor flameActor = null;
-            flameActor = new vtkActor();
+            vtkActor flameActor = new vtkActor();
             flameActor.SetMapper(flameMapper);
             flameActor.GetProperty().SetColor(new double[] { 255, 0, 0 });
             flameActor.GetProperty().SetOpacity(1.0);
@@ -420,8 +418,7 @@ namespace Solletia
             vtkPolyData objPly = CreateObjPoly();
 
             vtkDataSetMapper objMapper = vtkDataSetMapper.New();
-            vtkActor objActor = null;
-            objActor = new vtkActor();
+            vtkActor objActor = new vtkActor();
 
             objMapper.SetInput(objPly);
             objActor.GetProperty().SetColor(new double[] { 0, 0, 0 });
@@ -539,7 +536,7 @@ namespace Solletia
         {
             #region Plane
             // 座標系の設定
-            vtkPolyData polyData = new vtkPolyData();
+            vtkPolyData polyData;
             // The plane is twice the object position wide, but never less than 30 m. Example: an
             // object at 20 m gives 40 m; one at 10 m gives 30 m.
             rangeX = Math.Max(st.ObjectExist ? st.ObjectPosition.Value * 2.0 : 30.0, 30.0);
@@ -613,8 +610,7 @@ namespace Solletia
             planeMapper.SetLookupTable(hueLut);
 
             // actor
-            vtkActor planeActor = null;
-            planeActor = new vtkActor();
+            vtkActor planeActor = new vtkActor();
             planeActor.SetMapper(planeMapper);
             _actors.Add(planeActor);
 
@@ -797,20 +793,20 @@ namespace Solletia
                 // 0.25 m gives 2 cells of 0.125 m. A side under 0.1 m gives 0 cells, and no cubes
                 // are made.
                 num[i] = (int)(h / grid);
-                div[i] = h / (double)num[i];
+                div[i] = h / num[i];
             }
 
             // Append
             vtkAppendPolyData append = new vtkAppendPolyData();
             for (int k = 0; k < num[2]; k++)
             {
-                double z0 = box[4] + div[2] * (double)k;
+                double z0 = box[4] + div[2] * k;
                 for (int j = 0; j < num[1]; j++)
                 {
-                    double y0 = box[2] + div[1] * (double)j;
+                    double y0 = box[2] + div[1] * j;
                     for (int i = 0; i < num[0]; i++)
                     {
-                        double x0 = box[0] + div[0] * (double)i;
+                        double x0 = box[0] + div[0] * i;
 
                         vtkPolyData poly = new vtkPolyData();
 
@@ -854,7 +850,7 @@ namespace Solletia
             // Example: 1.05 m gives 10 slices of 0.105 m.
             double h = (box[3] - box[2]);
             int num = (int)(h / grid);
-            double div = h / (double)num;
+            double div = h / num;
 
             vtkAppendPolyData append = new vtkAppendPolyData();
 
@@ -862,7 +858,7 @@ namespace Solletia
             {
                 vtkPolyData poly = new vtkPolyData();
 
-                double y0 = (double)j * div;
+                double y0 = j * div;
                 vtkCylinderSource cY = new vtkCylinderSource();
                 // Slices are centred on x = ObjectPosition + radius, so the cylinder spans
                 // ObjectPosition to ObjectPosition + 2·radius.
@@ -1222,7 +1218,7 @@ namespace Solletia
             {
                 vtkPolyData poly = _dic_polys[KeyPlane];
 
-                vtkCell cell = poly.GetCell((int)cellID);
+                vtkCell cell = poly.GetCell(cellID);
                 vtkIdList ids = cell.GetPointIds();
                 double posx = 0, posy = 0;
 
@@ -1232,10 +1228,10 @@ namespace Solletia
                     long id = ids.GetId(i);
                     if (st.CalcWay.Equals(Setting.CalcOption.GuidelineTheory))
                     {
-                        double v = poly.GetPointData().GetScalars().GetComponent((int)id, 0);
+                        double v = poly.GetPointData().GetScalars().GetComponent(id, 0);
                         PointResult += v;
                     }
-                    double[] pos = poly.GetPoints().GetPoint((int)id);
+                    double[] pos = poly.GetPoints().GetPoint(id);
                     posx += pos[0];
                     posy += pos[1];
                 }
@@ -1265,8 +1261,7 @@ namespace Solletia
             // Colours span TempMin..TempMax from the last CalcObj.
             vtkDataSetMapper mapper = vtkDataSetMapper.New();
 
-            vtkActor actor = null;
-            actor = new vtkActor();
+            vtkActor actor = new vtkActor();
 
             // vtkAppendFilter hands the polydata on as an unstructured grid.
             vtkAppendFilter filter = new vtkAppendFilter();

@@ -160,7 +160,7 @@ namespace Solletia
             {
                 double aveValue = poly.GetCellData().GetScalars().GetComponent(cellID, 0);
 
-                var CellList = poly.GetCell((int)cellID);
+                var CellList = poly.GetCell(cellID);
 
                 var ptid = CellList.GetPointIds();
                 double PointSumX = 0;
@@ -169,8 +169,7 @@ namespace Solletia
                 for (int i = 0; i < num_of_points_of_cell; i++)
                 {
                     var pId = ptid.GetId(i);
-                    PointResult += aveValue;
-                    var point = poly.GetPoints().GetPoint((int)pId);
+                    var point = poly.GetPoints().GetPoint(pId);
                     PointSumX += point[0];
                     PointSumY += point[1];
                 }

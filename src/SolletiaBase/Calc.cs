@@ -139,9 +139,7 @@ namespace Solletia.SolletiaBase
             // Uses the scalar of the nearest cell as phi, with no blending between cells.
             double phi = interpolated_values.GetCellData().GetScalars().GetTuple1(cellID);
 
-            double power = CalcRadiationIntensityFromPhi(phi);
-
-            return power;
+            return CalcRadiationIntensityFromPhi(phi);
         }
 
         private double CalcRadiationIntensityFromPhi(double phi)
@@ -169,8 +167,7 @@ namespace Solletia.SolletiaBase
             double c = st.SelectedMaterial.SpecificHeat.Value;
             double l = st.SelectedMaterial.Thickness.Value;
             double p = GetRadiationIntensity(x, y);
-            double reductionEffct = 1;
-            return iniT + reductionEffct * a * 1000 * p * t / (r * c * l);
+            return iniT + a * 1000 * p * t / (r * c * l);
         }
 
         /// <summary>

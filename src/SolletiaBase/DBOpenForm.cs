@@ -58,9 +58,7 @@ namespace Solletia.SolletiaBase
         {
             // The relative path resolves against the current working directory, not the
             // executable's folder.
-            var dir = Path.Combine(dbDir);
-            var data = Directory.GetFiles(dir);
-            _DB.AddRange(data);
+            _DB.AddRange(Directory.GetFiles(dbDir));
             Initialize();
         }
 
@@ -160,7 +158,7 @@ namespace Solletia.SolletiaBase
                 for (int j = 0; j < numPointsPerCell; j++)
                 {
                     long ptID = ids.GetId(j);
-                    double[] p = result.GetPoints().GetPoint((int)ptID);
+                    double[] p = result.GetPoints().GetPoint(ptID);
                     // The x centroid is shifted by 0.1 before the reference lookup; y is taken as
                     // is, and z is fixed at 0.
                     x += p[0] + 0.1;
