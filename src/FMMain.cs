@@ -218,19 +218,19 @@ namespace Solletia
 
         private void tsmiOpen_Click(object sender, EventArgs e)
         {
-            var sfd = new OpenFileDialog();
-            sfd.FileName = "solletia_setting.csv";
-            sfd.Filter = "CSVファイル(*.csv)|*csv";
-            sfd.Title = "開くファイルを選択してください";
-            sfd.RestoreDirectory = true;
-            sfd.CheckFileExists = true;
-            sfd.CheckPathExists = true;
+            var ofd = new OpenFileDialog();
+            ofd.FileName = "solletia_setting.csv";
+            ofd.Filter = "CSVファイル(*.csv)|*csv";
+            ofd.Title = "開くファイルを選択してください";
+            ofd.RestoreDirectory = true;
+            ofd.CheckFileExists = true;
+            ofd.CheckPathExists = true;
 
-            if (sfd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 // The file is read into the existing Setting before the panels are cleared and
                 // reopened to show it.
-                st.Read(sfd.FileName);
+                st.Read(ofd.FileName);
                 Clean();
 
                 ucDanger.Open(st);

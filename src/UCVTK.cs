@@ -247,18 +247,18 @@ namespace Solletia
             #endregion 単位表記
 
             // 視点移動
-            vtkCamera camera1 = renderer.GetActiveCamera();
-            camera1.SetParallelProjection(1);
+            vtkCamera camera = renderer.GetActiveCamera();
+            camera.SetParallelProjection(1);
             // ResetCamera fits all actors, then Zoom 1.6 magnifies that fit.
             renderer.ResetCamera();
-            camera1.Zoom(1.6);
+            camera.Zoom(1.6);
 
             #region カメラ移動
             vtkTransform trans = new vtkTransform();
             // Moves the camera 1.1 units up in world y, which shifts the picture down in the
             // window.
             trans.Translate(0, 1.1, 0);
-            camera1.ApplyTransform(trans);
+            camera.ApplyTransform(trans);
             #endregion カメラ移動
 
             // RenderWindowのinteractorの設定
@@ -269,17 +269,17 @@ namespace Solletia
             // pick result から cellID を取得
             // Subscribed before Start, which may run a blocking event loop, and removed first so
             // that a repeated Generate keeps one subscription.
-            var ro = renderWindow.GetInteractor();
-            ro.LeftButtonPressEvt -= new vtkObject.vtkObjectEventHandler(LeftButtonPressEvent);
-            ro.LeftButtonPressEvt += new vtkObject.vtkObjectEventHandler(LeftButtonPressEvent);
+            var windowInteractor = renderWindow.GetInteractor();
+            windowInteractor.LeftButtonPressEvt -= new vtkObject.vtkObjectEventHandler(LeftButtonPressEvent);
+            windowInteractor.LeftButtonPressEvt += new vtkObject.vtkObjectEventHandler(LeftButtonPressEvent);
             interactor.Start();
 
             renderWindow.Render();
 
             // 照明設定
-            vtkLight lig = new vtkLight();
-            lig.SetPosition(10, 5, 10);
-            renderer.AddLight(lig);
+            vtkLight light = new vtkLight();
+            light.SetPosition(10, 5, 10);
+            renderer.AddLight(light);
         }
 
         Calc _calc;
@@ -486,9 +486,9 @@ namespace Solletia
             // Gives each cell the temperature at its centroid. Only x and y are passed, so cells
             // that differ only in depth get the same value.
             int nCell = (int)poly.GetNumberOfCells();
-            vtkDoubleArray temperture = new vtkDoubleArray();
-            temperture.SetNumberOfValues(nCell);
-            temperture.SetName("Temperature");
+            vtkDoubleArray temperature = new vtkDoubleArray();
+            temperature.SetNumberOfValues(nCell);
+            temperature.SetName("Temperature");
 
             double min = double.MaxValue;
             double max = double.MinValue;
@@ -515,9 +515,9 @@ namespace Solletia
                 min = value < min ? value : min;
                 max = max < value ? value : max;
 
-                temperture.SetValue(i, value);
+                temperature.SetValue(i, value);
             }
-            poly.GetCellData().SetScalars(temperture);
+            poly.GetCellData().SetScalars(temperature);
             poly.GetCellData().SetActiveScalars("Temperature");
             // Open_VtkTemperature uses this range for its colours. With no cells, TempMin stays
             // double.MaxValue and TempMax stays double.MinValue.
@@ -859,16 +859,16 @@ namespace Solletia
                 vtkPolyData poly = new vtkPolyData();
 
                 double y0 = j * div;
-                vtkCylinderSource cY = new vtkCylinderSource();
+                vtkCylinderSource slice = new vtkCylinderSource();
                 // Slices are centred on x = ObjectPosition + radius, so the cylinder spans
                 // ObjectPosition to ObjectPosition + 2·radius.
-                cY.SetCenter(st.ObjectPosition.Value + st.ObjectRadius.Value, y0 + 0.5 * div, 0);
-                cY.SetRadius(st.ObjectRadius.Value);
-                cY.SetHeight(div);
-                cY.SetResolution(60);
-                cY.Update();
+                slice.SetCenter(st.ObjectPosition.Value + st.ObjectRadius.Value, y0 + 0.5 * div, 0);
+                slice.SetRadius(st.ObjectRadius.Value);
+                slice.SetHeight(div);
+                slice.SetResolution(60);
+                slice.Update();
 
-                poly.ShallowCopy(cY.GetOutput());
+                poly.ShallowCopy(slice.GetOutput());
                 append.AddInputConnection(poly.GetProducerPort());
             }
             // 上下面を作る
@@ -876,12 +876,12 @@ namespace Solletia
             {
                 vtkPolyData poly = new vtkPolyData();
 
-                vtkRegularPolygonSource cY = new vtkRegularPolygonSource();
-                cY.SetNumberOfSides(60);
-                cY.SetRadius(st.ObjectRadius.Value);
-                cY.SetCenter(st.ObjectPosition.Value + st.ObjectRadius.Value, 1e-16, 0);
-                cY.Update();
-                poly = cY.GetOutput();
+                vtkRegularPolygonSource disc = new vtkRegularPolygonSource();
+                disc.SetNumberOfSides(60);
+                disc.SetRadius(st.ObjectRadius.Value);
+                disc.SetCenter(st.ObjectPosition.Value + st.ObjectRadius.Value, 1e-16, 0);
+                disc.Update();
+                poly = disc.GetOutput();
 
                 // vtkDelaunay2D triangulates all points in the xy plane, these two near the centre
                 // included, into a filled disc.
@@ -1001,7 +1001,7 @@ namespace Solletia
         /// 
         /// </summary>
         private vtkLookupTable hueLut;
-        private vtkLookupTable hueLut2;
+        private vtkLookupTable tempHueLut;
 
         /// <summary>
         /// 
@@ -1146,17 +1146,17 @@ namespace Solletia
         /// <returns></returns>
         private string GetFormat(double f)
         {
-            string format_test;
+            string format;
 
             // Fewer decimals as the value grows. Example: 250 gives "%6.1f", i.e. 250.0.
-            if (f >= 1000) format_test = "%6.0f";
-            else if (f >= 100) format_test = "%6.1f";
-            else if (f >= 10) format_test = "%6.2f";
-            else if (f >= 1) format_test = "%6.3f";
-            else if (f >= 0.1) format_test = "%6.4f";
-            else format_test = "%6.5f";
+            if (f >= 1000) format = "%6.0f";
+            else if (f >= 100) format = "%6.1f";
+            else if (f >= 10) format = "%6.2f";
+            else if (f >= 1) format = "%6.3f";
+            else if (f >= 0.1) format = "%6.4f";
+            else format = "%6.5f";
 
-            return format_test;
+            return format;
         }
 
         /// <summary>
@@ -1195,7 +1195,7 @@ namespace Solletia
             // Reports the picked plane cell. PointX/PointY are the mean of its corners.
             // PointResult is the mean of the corner values for GuidelineTheory, or the cell value
             // for StefanBoltzmann. Example: corner values 2, 4, 4 and 6 give 4.
-            int[] pos2 = renderer.GetRenderWindow().GetInteractor().GetLastEventPosition();
+            int[] clickPos = renderer.GetRenderWindow().GetInteractor().GetLastEventPosition();
 
             // picking
             vtkCellPicker picker = new vtkCellPicker();
@@ -1204,7 +1204,7 @@ namespace Solletia
             // wall or the object.
             picker.PickFromListOn();
             picker.AddPickList(_dic_actor[KeyPlane]);
-            picker.Pick(pos2[0], pos2[1], 0, renderer);
+            picker.Pick(clickPos[0], clickPos[1], 0, renderer);
 
             // 取得したセルの値と座標を求める
             long cellID = picker.GetCellId();
@@ -1270,12 +1270,12 @@ namespace Solletia
 
             mapper.SetInputConnection(filter.GetOutputPort());
 
-            hueLut2 = createLookupTable();
-            hueLut2.Build();
+            tempHueLut = createLookupTable();
+            tempHueLut.Build();
 
             mapper.ScalarVisibilityOn();
             mapper.SetScalarRange((float)TempMin, (float)TempMax);
-            mapper.SetLookupTable(hueLut2);
+            mapper.SetLookupTable(tempHueLut);
 
             // With lighting off, the temperature colours are shown without shading.
             actor.GetProperty().LightingOff();

@@ -158,26 +158,26 @@ namespace Solletia
             // GetCellId is -1 when no cell was hit.
             if (cellID != -1)
             {
-                double aveValue = poly.GetCellData().GetScalars().GetComponent(cellID, 0);
+                double cellValue = poly.GetCellData().GetScalars().GetComponent(cellID, 0);
 
-                var CellList = poly.GetCell(cellID);
+                var cell = poly.GetCell(cellID);
 
-                var ptid = CellList.GetPointIds();
-                double PointSumX = 0;
-                double PointSumY = 0;
-                long num_of_points_of_cell = CellList.GetNumberOfPoints();
+                var ptIds = cell.GetPointIds();
+                double sumX = 0;
+                double sumY = 0;
+                long num_of_points_of_cell = cell.GetNumberOfPoints();
                 for (int i = 0; i < num_of_points_of_cell; i++)
                 {
-                    var pId = ptid.GetId(i);
+                    var pId = ptIds.GetId(i);
                     var point = poly.GetPoints().GetPoint(pId);
-                    PointSumX += point[0];
-                    PointSumY += point[1];
+                    sumX += point[0];
+                    sumY += point[1];
                 }
-                PointResult = aveValue;
+                PointResult = cellValue;
                 // Centre is the mean of the cell's point X and Y; Z is ignored. Points (0,0),
                 // (2,0), (2,2), (0,2) give (1,1).
-                PointX = PointSumX / num_of_points_of_cell;
-                PointY = PointSumY / num_of_points_of_cell;
+                PointX = sumX / num_of_points_of_cell;
+                PointY = sumY / num_of_points_of_cell;
             }
             ////left buttmonが押された時のイベント
 

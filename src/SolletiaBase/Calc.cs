@@ -193,15 +193,15 @@ namespace Solletia.SolletiaBase
             return phi;
         }
 
-        internal double GetRadiationIntensity(double v1, double v2)
+        internal double GetRadiationIntensity(double x, double y)
         {
             if (st.CalcWay.Equals(Setting.CalcOption.GuidelineTheory))
             {
-                return GetRadiationIntensityByTheory(v1, v2);
+                return GetRadiationIntensityByTheory(x, y);
             }
             else
             {
-                return GetRadiationIntensityByDB(v1, v2);
+                return GetRadiationIntensityByDB(x, y);
 
             }
         }

@@ -137,14 +137,14 @@ namespace Solletia.SolletiaBase
             vtkPolyData result = new vtkPolyData();
             result.DeepCopy(_poly);
 
-            List<vtkCellLocator> cLocatos = new List<vtkCellLocator>();
+            List<vtkCellLocator> cLocators = new List<vtkCellLocator>();
             for (int i = 0; i < 4; i++)
             {
                 vtkPolyData polyData = _refs[i];
                 vtkCellLocator cLocator = vtkCellLocator.New();
                 cLocator.SetDataSet(polyData);
                 cLocator.BuildLocator();
-                cLocatos.Add(cLocator);
+                cLocators.Add(cLocator);
             }
 
             for (long i = 0; i < _poly.GetNumberOfCells(); i++)
@@ -174,7 +174,7 @@ namespace Solletia.SolletiaBase
                 for (int j = 0; j < 4; j++)
                 {
                     vtkPolyData refData = _refs[j];
-                    vtkCellLocator cLocator = cLocatos[j];
+                    vtkCellLocator cLocator = cLocators[j];
 
                     // FindClosestPoint takes raw pointers here, so the point is copied into
                     // unmanaged memory. The second buffer receives the closest point and is freed
