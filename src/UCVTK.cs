@@ -89,8 +89,6 @@ namespace Solletia
         }
         vtkInteractorStyle style = null;
 
-        double[] cameraPosition = null;
-
         /// <summary>
         /// 
         /// </summary>

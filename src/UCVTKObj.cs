@@ -21,7 +21,6 @@ namespace Solletia
 
         private Dictionary<double, Vector> _lookupTable =
     new Dictionary<double, Vector>();
-        vtkLookupTable hueLut;
         private vtkRenderer renderer;
         private System.Windows.Forms.Panel pane;
         private RenderWindowControl vtk;

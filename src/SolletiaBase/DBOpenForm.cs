@@ -46,7 +46,6 @@ namespace Solletia.SolletiaBase
             lists.AddRange(new List<double>[] { dbFH, dbWP, dbWH, dbWT });
         }
 
-        List<string> files = new List<string>();
         List<string> _DB = new List<string>();
         List<double> dbFH = new List<double>();
         List<double> dbWP = new List<double>();
@@ -303,11 +302,6 @@ namespace Solletia.SolletiaBase
         {
             // On a tie the later element wins, because the comparison is strict. An empty list
             // throws.
-            return list.Aggregate((x, y) => Math.Abs(x - value) < Math.Abs(y - value) ? x : y);
-        }
-
-        double FindClosestValue(List<double> list, double value)
-        {
             return list.Aggregate((x, y) => Math.Abs(x - value) < Math.Abs(y - value) ? x : y);
         }
 
