@@ -6,7 +6,7 @@ using Solletia.WrControl;
 namespace Solletia
 {
 	/// <summary>
-	/// Flame settingform clas.
+	/// Flame setting form class.
 	/// </summary>
 	public partial class UCFlame:UserControl
 	{

@@ -144,7 +144,7 @@ namespace Solletia
         void LeftButtonPressEvent(vtkObject sender, vtkObjectEventArgs e)
         {
             int[] clickPos = renderer.GetRenderWindow().GetInteractor().GetLastEventPosition();
-            //// Pick from this location.
+            // Pick from this location.
             vtkCellPicker picker = new vtkCellPicker();
             // Tolerance is a fraction of the render window's diagonal.
             picker.SetTolerance(0.0005);
@@ -178,7 +178,7 @@ namespace Solletia
                 PointX = sumX / num_of_points_of_cell;
                 PointY = sumY / num_of_points_of_cell;
             }
-            ////left buttmonが押された時のイベント
+            // left buttonが押された時のイベント
 
             if (LeftButtonEvent != null) LeftButtonEvent(sender, e);
         }
